@@ -39,14 +39,14 @@ namespace WSPWG4CommonResources
             {
                 using (Ionic.Zip.ZipFile zip = Ionic.Zip.ZipFile.Read(zippedStream))
                 {
-                    // A null or empty path is checked against the current directory.
+                    // A null or empty path is checked against, and extracts into, the current directory.
                     string baseFolder = Path.GetFullPath(string.IsNullOrEmpty(pathForUnzip) ? "." : pathForUnzip);
                     foreach (ZipEntry entry in zip)
                     {
                         if (!IsInsideFolder(baseFolder, entry.FileName))
                             throw new Ionic.Zip.ZipException("Zip entry path is outside the extraction folder: " + entry.FileName);
                     }
-                    zip.ExtractAll(pathForUnzip);
+                    zip.ExtractAll(baseFolder);
                 }
             }
         }
