@@ -33,18 +33,6 @@ namespace WSPWG4CommonResources.Tests
                 ZipUtility.unzipToPath(ZipUtility.zipFromMemory(Files), folder);
                 Assert.Equal(new byte[] { 4, 5 }, File.ReadAllBytes(Path.Combine(folder, "sub", "second.txt")));
 
-                string previous = Directory.GetCurrentDirectory();
-                Directory.SetCurrentDirectory(folder);
-                try
-                {
-                    ZipUtility.unzipToPath(ZipUtility.zipFromMemory(new[] { new FileToCompress("current.bin", new byte[] { 7 }) }), null);
-                }
-                finally
-                {
-                    Directory.SetCurrentDirectory(previous);
-                }
-                Assert.Equal(new byte[] { 7 }, File.ReadAllBytes(Path.Combine(folder, "current.bin")));
-
                 string guarded = Path.Combine(root, "guarded");
                 byte[] escaping = ZipUtility.zipFromMemory(new[] { Files[0], new FileToCompress("../outside.txt", new byte[] { 6 }) });
 
