@@ -68,9 +68,9 @@ namespace WSPWG4CommonResources
        /// </summary>
        public static string ComposePrtName(string p)
        {
-           string ptr_serial_str = ("0000" + p);
-           ptr_serial_str = ptr_serial_str.Substring(ptr_serial_str.Length - 4);
-           string prtName = string.Format("PK{0}.prt", ptr_serial_str);
+           string prt_serial_str = ("0000" + p);
+           prt_serial_str = prt_serial_str.Substring(prt_serial_str.Length - 4);
+           string prtName = string.Format("PK{0}.prt", prt_serial_str);
            return prtName;
        }
 
