@@ -70,8 +70,7 @@ namespace WSPWG4CommonResources
        {
            string prt_serial_str = ("0000" + p);
            prt_serial_str = prt_serial_str.Substring(prt_serial_str.Length - 4);
-           string prtName = string.Format("PK{0}.prt", prt_serial_str);
-           return prtName;
+           return string.Format("PK{0}.prt", prt_serial_str);
        }
 
        #region DecodeInt32
